@@ -603,7 +603,10 @@ namespace gmpcalc
 
         private void toolStripMenuItem8_Click(object sender, EventArgs e)
         {
-            Process.Start("readme.txt");
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start("xdg-open", "readme.txt");
+            else
+                Process.Start("readme.txt");
         }
 
         /// <summary>
