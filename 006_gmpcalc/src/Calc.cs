@@ -95,7 +95,8 @@ namespace gmpcalc
         /// </summary>
         void Step()
         {
-            if (Globals.cancelled.Contains(tab)) throw new CalcCancelled();
+            lock (Globals.cancelled)
+                if (Globals.cancelled.Contains(tab)) throw new CalcCancelled();
         }
 
         mpfr_t New()

@@ -122,9 +122,10 @@ namespace Syncfusion.Windows.Forms.Tools
 
         protected override void OnMouseDown(MouseEventArgs e)
         {
-            base.OnMouseDown(e);
             pressed = e.Button == MouseButtons.Left ? TabAt(e.Location) : -1;
             pressedAt = e.Location;
+            // A press on a close mark does not select its tab.
+            if (pressed < 0 || !HasCloseMark(pressed) || !CloseMark(pressed).Contains(e.Location)) base.OnMouseDown(e);
         }
 
         /// <summary>
@@ -217,7 +218,7 @@ namespace Syncfusion.Windows.Forms.Tools
 
         public Size ImageSize { get; set; }
 
-        public bool ShowCloseButton { get; set; }
+        public bool ShowCloseButton { get; set; } = true;
 
         public bool ThemesEnabled { get; set; }
 
