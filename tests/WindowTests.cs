@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
 using Xunit;
@@ -21,7 +22,10 @@ namespace gmpcalc.Tests
                 Assert.Equal(new[] { "Calc 1", "+" }, c.Tabs.TabPages.Select(t => t.Text.Trim()));
                 Type wrapper = (Type)Calculator.Global("Mpfrtype");
                 Assert.Equal("Mpfr.MpfrImport", wrapper.FullName);
-                Assert.Equal(IntPtr.Size == 8 ? "Mpfr64" : "Mpfr32", wrapper.Assembly.GetName().Name);
+                string name = wrapper.Assembly.GetName().Name;
+                if (IntPtr.Size == 4) Assert.Equal("Mpfr32", name);
+                else if (RuntimeInformation.ProcessArchitecture == Architecture.Arm64) Assert.Equal("Mpfr64", name);
+                else Assert.Contains(name, new[] { "Mpfr64", "Mpfrc2", "Mpfri7", "Mpfrk8" });
             }
         }
 

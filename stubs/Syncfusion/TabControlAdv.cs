@@ -23,6 +23,7 @@ namespace Syncfusion.Windows.Forms.Tools
         public TabControlAdv()
         {
             DrawMode = TabDrawMode.OwnerDrawFixed;
+            Padding = new Point(Padding.X + MarkSize, Padding.Y);
             TabPages = new TabPageAdvCollection(this);
         }
 
