@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Runtime.InteropServices;
 
 namespace gmpcalc
@@ -9,26 +10,13 @@ namespace gmpcalc
     static class CpuID
     {
         // cpuid(leaf, buffer): stores EAX, EBX, ECX and EDX for the leaf (sub-leaf 0) at buffer.
-        static readonly byte[] x64SysV =
-        {
-            0x53,                   // push rbx
-            0x89, 0xF8,             // mov eax, edi
-            0x49, 0x89, 0xF0,       // mov r8, rsi
-            0x31, 0xC9,             // xor ecx, ecx
-            0x0F, 0xA2,             // cpuid
-            0x41, 0x89, 0x00,       // mov [r8], eax
-            0x41, 0x89, 0x58, 0x04, // mov [r8+4], ebx
-            0x41, 0x89, 0x48, 0x08, // mov [r8+8], ecx
-            0x41, 0x89, 0x50, 0x0C, // mov [r8+12], edx
-            0x5B,                   // pop rbx
-            0xC3,                   // ret
-        };
+        // On x64 the leaf goes to eax and the buffer to r8 from the first two arguments, which
+        // System V passes in edi and rsi, Windows in ecx and rdx.
+        static readonly byte[] x64SysVArguments = { 0x89, 0xF8, 0x49, 0x89, 0xF0 };    // mov eax, edi; mov r8, rsi
+        static readonly byte[] x64WindowsArguments = { 0x89, 0xC8, 0x49, 0x89, 0xD0 }; // mov eax, ecx; mov r8, rdx
 
-        static readonly byte[] x64Windows =
+        static readonly byte[] x64Body =
         {
-            0x53,                   // push rbx
-            0x89, 0xC8,             // mov eax, ecx
-            0x49, 0x89, 0xD0,       // mov r8, rdx
             0x31, 0xC9,             // xor ecx, ecx
             0x0F, 0xA2,             // cpuid
             0x41, 0x89, 0x00,       // mov [r8], eax
@@ -85,7 +73,9 @@ namespace gmpcalc
             byte[] code;
             switch (RuntimeInformation.ProcessArchitecture)
             {
-                case Architecture.X64: code = windows ? x64Windows : x64SysV; break;
+                case Architecture.X64:
+                    code = new byte[] { 0x53 /* push rbx */ }.Concat(windows ? x64WindowsArguments : x64SysVArguments).Concat(x64Body).ToArray();
+                    break;
                 case Architecture.X86: code = x86; break;
                 default: return registers;
             }
