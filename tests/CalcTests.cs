@@ -64,7 +64,7 @@ namespace gmpcalc.Tests
                 {
                     if (tab == 1) c.AddTab();
                     c.Get<TextBox>("pptext").Text = "400";
-                    string factorial = string.Join(",", Groups(BigInteger.Parse(Enumerable.Range(1, 100).Aggregate(BigInteger.One, (a, n) => a * n).ToString())));
+                    string factorial = string.Join(",", Groups(Enumerable.Range(1, 100).Aggregate(BigInteger.One, (a, n) => a * n)));
                     Assert.Equal(factorial, c.Calculate("100!"));
                     Assert.Equal("1,024", c.Calculate("2^10"));
                     Assert.Equal("-1", c.Calculate("-7 % 3"));
