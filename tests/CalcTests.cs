@@ -5,6 +5,7 @@ using System.Numerics;
 using System.Reflection;
 using System.Windows.Forms;
 using MpfrStructs;
+using Syncfusion.Windows.Forms.Tools;
 using Xunit;
 
 namespace gmpcalc.Tests
@@ -76,6 +77,20 @@ namespace gmpcalc.Tests
                     Assert.Equal("Error", c.Calculate("2x"));
                     Assert.Equal("Error", c.Calculate("(1 + 2"));
                 }
+
+                // Both tabs finish while no timer tick can run, so both results wait for the one
+                // hand-off slot at once: each still reaches its own tab.
+                TabPageAdv first = c.Tabs.TabPages[0], second = c.Tabs.SelectedTab;
+                foreach (TabPageAdv tab in new[] { first, second })
+                {
+                    c.Tabs.SelectedTab = tab;
+                    c.Get<RichTextBox>("calctext", tab).Text = tab == first ? "1 + 1" : "2 + 2";
+                    c.Get<Button>("Button1", tab).PerformClick();
+                }
+                System.Threading.Thread.Sleep(1000);
+                Calculator.Until(() => c.Get<Button>("Button1", first).Text == "Calculate" && c.Get<Button>("Button1", second).Text == "Calculate", 10000);
+                Assert.Equal("2", c.Get<RichTextBox>("answertext", first).Text);
+                Assert.Equal("4", c.Get<RichTextBox>("answertext", second).Text);
             }
         }
 

@@ -15,6 +15,10 @@ namespace gmpcalc
         public static string answer;
         public static DateTime endtime;
         public static TabPageAdv tabupd;
+        /// <summary>
+        /// Guards tabupd, answer and endtime, which are handed on together.
+        /// </summary>
+        public static readonly object updlock = new object();
         public static List<int> cancelled = new List<int>();
     }
 }

@@ -259,18 +259,24 @@ namespace gmpcalc
         private void CalcCallback(IAsyncResult asyncRes)
         {
             // Stamped as soon as the work completes, before EndInvoke.
-            Globals.endtime = DateTime.Now;
+            DateTime endtime = DateTime.Now;
             System.Runtime.Remoting.Messaging.AsyncResult ac = (System.Runtime.Remoting.Messaging.AsyncResult)asyncRes;
             CalcDelegate DelCalcAsync = (CalcDelegate)ac.AsyncDelegate;
             // EndInvoke pairs with BeginInvoke and collects RunCalc's return value.
             string result = DelCalcAsync.EndInvoke(asyncRes);
             TabPageAdv tp = (TabPageAdv)ac.AsyncState;
-            // A tab closed while computing is no longer in TabPages, so its result is dropped.
-            if (tabControlAdv1.TabPages.Contains(tp))
+            // The slot holds one result, so this waits until timer1_Tick has taken the one before.
+            lock (Globals.updlock)
             {
-                // timer1_Tick polls tabupd; answer holds the text for that tab.
-                Globals.tabupd = tp;
-                Globals.answer = result;
+                while (Globals.tabupd != null) System.Threading.Monitor.Wait(Globals.updlock);
+                Globals.endtime = endtime;
+                // A tab closed while computing is no longer in TabPages, so its result is dropped.
+                if (tabControlAdv1.TabPages.Contains(tp))
+                {
+                    // timer1_Tick polls tabupd; answer and endtime belong to that tab.
+                    Globals.answer = result;
+                    Globals.tabupd = tp;
+                }
             }
         }
         
@@ -282,17 +288,27 @@ namespace gmpcalc
         {
             if (Globals.tabupd != null)
             {
-                TabPageAdv tp = Globals.tabupd;
-                // Cleared before use so the same result is applied only once.
-                Globals.tabupd = null;
+                TabPageAdv tp;
+                string answer;
+                DateTime endtime;
+                // Taken together and cleared before use, so the same result is applied only once
+                // and a waiting CalcCallback can leave the next one.
+                lock (Globals.updlock)
+                {
+                    tp = Globals.tabupd;
+                    answer = Globals.answer;
+                    endtime = Globals.endtime;
+                    Globals.tabupd = null;
+                    System.Threading.Monitor.PulseAll(Globals.updlock);
+                }
                 RichTextBox answertext = (RichTextBox)getobj(tp, "answertext");
                 if (answertext != null)
-                    answertext.Text = Globals.answer;
+                    answertext.Text = answer;
                 Label timertext = (Label)getobj(tp, "timertext");
                 if (timertext != null)
                 {
                     // tp.Tag holds the start time set in Button1_Click.
-                    TimeSpan elapsed = Globals.endtime - ((DateTime)tp.Tag);
+                    TimeSpan elapsed = endtime - ((DateTime)tp.Tag);
                     timertext.Text = elapsed.TotalMilliseconds.ToString() + " ms";
                 }
                 Button Button1 = (Button)getobj(tp, "Button1");
@@ -597,8 +613,8 @@ namespace gmpcalc
 
         private void toolStripMenuItem7_Click(object sender, EventArgs e)
         {
-            AboutBox1 about = new AboutBox1();
-            about.ShowDialog();
+            using (AboutBox1 about = new AboutBox1())
+                about.ShowDialog();
         }
 
         private void toolStripMenuItem8_Click(object sender, EventArgs e)
