@@ -102,8 +102,9 @@ namespace gmpcalc.Tests
                 Assert.Equal(0, w.Int("set_str", x, "1.5e3", N));
                 Assert.Equal("1500", w.Str(x));
                 Assert.Equal(-1, w.Int("set_str", x, "12abc", N));
-                w.Call("set_str", x, "ff", 16, N);
+                Assert.Equal(0, w.Int("set_str", x, "ff", 16, N));
                 Assert.Equal("255", w.Str(x));
+                Assert.Equal(-1, w.Int("set_str", x, "12", 2, N));
                 w.Call("set_inf", x, -1);
                 Assert.Equal("-inf", w.Str(x));
                 w.Call("set_nan", x);

@@ -72,7 +72,7 @@ namespace Mpfr
 		[DllImport(DLL_PATH, EntryPoint = "mpfr_asinh")]
 		extern unsafe static Int32 asinh(__mpfr_struct* dst, __mpfr_struct* op1, Int32 rnd);
 
-		[DllImport(DLL_PATH, EntryPoint = "mpfr_asprintf")]
+		[DllImport(DLL_PATH, EntryPoint = "mpfr_asprintf", CallingConvention = CallingConvention.Cdecl)]
 		extern unsafe static Int32 asprintf(byte** pcstr1, byte* cstr2, __mpfr_struct* op1);
 
 		[DllImport(DLL_PATH, EntryPoint = "mpfr_atan")]
@@ -710,7 +710,7 @@ namespace Mpfr
 		[DllImport(DLL_PATH, EntryPoint = "mpfr_sinh_cosh")]
 		extern unsafe static Int32 sinh_cosh(__mpfr_struct* sop, __mpfr_struct* cop, __mpfr_struct* op, Int32 rnd);
 
-		[DllImport(DLL_PATH, EntryPoint = "mpfr_snprintf")]
+		[DllImport(DLL_PATH, EntryPoint = "mpfr_snprintf", CallingConvention = CallingConvention.Cdecl)]
 		extern unsafe static Int32 snprintf(byte* cstr1, Int32 len, byte* cstr2, __mpfr_struct* t);
 
 		[DllImport(DLL_PATH, EntryPoint = "mpfr_sqr")]
@@ -1293,15 +1293,17 @@ namespace Mpfr
 
         /// <summary>
         /// This overload takes the base from the caller. MPFR accepts bases from 2 to 62, and 0
-        /// lets it detect prefixes such as 0x or 0b.
+        /// lets it detect prefixes such as 0x or 0b. Like the base-10 overload, it returns 0 when
+        /// the whole string parsed and -1 otherwise.
         /// </summary>
-        public unsafe static void set_str(mpfr_t dst, string value, int nbase, mpfr_rnd_t rnd)
+        public unsafe static int set_str(mpfr_t dst, string value, int nbase, mpfr_rnd_t rnd)
         {
             // The ANSI copy lives only for the duration of the native call. It is released right
             // after the call.
             Byte* str_as_bytes = (Byte*)Marshal.StringToHGlobalAnsi(value);
-            set_str(dst.mpfr_ptr, str_as_bytes, nbase, (int)rnd);
+            int result = set_str(dst.mpfr_ptr, str_as_bytes, nbase, (int)rnd);
             Marshal.FreeHGlobal((IntPtr)str_as_bytes);
+            return result;
         }
 
         public unsafe static int set_ui(mpfr_t dst, uint op, mpfr_rnd_t rnd)

@@ -65,7 +65,7 @@ namespace Mpfr
         /// block belongs to the library and has to be released with free_str, not with
         /// Marshal.FreeHGlobal.
         /// </summary>
-        [DllImport(DLL_PATH, EntryPoint = "mpfr_asprintf")]
+        [DllImport(DLL_PATH, EntryPoint = "mpfr_asprintf", CallingConvention = CallingConvention.Cdecl)]
         private static extern unsafe int asprintf(byte** pcstr1, byte* cstr2, __mpfr_struct* op1);
 
         [DllImport(DLL_PATH, EntryPoint = "mpfr_atan")]
@@ -451,8 +451,9 @@ namespace Mpfr
         private static extern unsafe void init(__mpfr_struct* dst);
 
         /// <summary>
-        /// This is the only import that names a calling convention explicitly; all the others use
-        /// the P/Invoke default. A mismatch with the native export corrupts the stack on 32-bit
+        /// Besides the variadic asprintf and snprintf, which are always cdecl, this is the only
+        /// import that names a calling convention explicitly; all the others use the P/Invoke
+        /// default. A mismatch with the native export corrupts the stack on 32-bit
         /// targets, so the two settings have to agree.
         /// </summary>
         [DllImport(DLL_PATH, EntryPoint = "mpfr_init2", CallingConvention = CallingConvention.StdCall)]
@@ -745,7 +746,7 @@ namespace Mpfr
         [DllImport(DLL_PATH, EntryPoint = "mpfr_sinh_cosh")]
         private static extern unsafe int sinh_cosh(__mpfr_struct* dst, __mpfr_struct* op1, __mpfr_struct* op2, int rnd);
 
-        [DllImport(DLL_PATH, EntryPoint = "mpfr_snprintf")]
+        [DllImport(DLL_PATH, EntryPoint = "mpfr_snprintf", CallingConvention = CallingConvention.Cdecl)]
         private static extern unsafe int snprintf(byte* cstr1, int len, byte* cstr2, __mpfr_struct* t);
 
         [DllImport(DLL_PATH, EntryPoint = "mpfr_sqr")]
@@ -1257,14 +1258,15 @@ namespace Mpfr
         }
 
         /// <summary>
-        /// Same as the base-10 overload but with the radix given by nbase. The native status is
-        /// discarded, so a parse failure cannot be detected through this overload.
+        /// Same as the base-10 overload but with the radix given by nbase, and the same native
+        /// status: zero only if the whole string was a valid number.
         /// </summary>
-        public static unsafe void set_str(mpfr_t dst, string value, int nbase, mpfr_rnd_t rnd)
+        public static unsafe int set_str(mpfr_t dst, string value, int nbase, mpfr_rnd_t rnd)
         {
             var str2 = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(value);
-            set_str(dst.mpfr_ptr, (byte*)str2, nbase, (int)rnd);
+            var ret = set_str(dst.mpfr_ptr, (byte*)str2, nbase, (int)rnd);
             System.Runtime.InteropServices.Marshal.FreeHGlobal(str2);
+            return ret;
         }
 
         public static unsafe int set_ui(mpfr_t dst, uint op, mpfr_rnd_t rnd)

@@ -221,9 +221,9 @@ namespace Mpfr {
 		/// The single trailing pointer stands in for the C variadic argument list, so only formats
 		/// taking one mpfr value can be used through this signature.
 		/// </summary>
-		[DllImport(DLL_PATH, EntryPoint = "mpfr_snprintf")]
+		[DllImport(DLL_PATH, EntryPoint = "mpfr_snprintf", CallingConvention = CallingConvention.Cdecl)]
 		unsafe static extern int snprintf(byte *cstr1, int len, byte *cstr2, MpfrStructs.__mpfr_struct* t);
-		[DllImport(DLL_PATH, EntryPoint = "mpfr_asprintf")]
+		[DllImport(DLL_PATH, EntryPoint = "mpfr_asprintf", CallingConvention = CallingConvention.Cdecl)]
 		unsafe static extern int asprintf(byte **pcstr1, byte *cstr2, MpfrStructs.__mpfr_struct* op1);
 		[DllImport(DLL_PATH, EntryPoint = "mpfr_sin")]
 		unsafe static extern int sin(MpfrStructs.__mpfr_struct* dst, MpfrStructs.__mpfr_struct* op1, int rnd);
@@ -816,13 +816,14 @@ namespace Mpfr {
 			set_nan(dst.mpfr_ptr);
 		}
 		/// <summary>
-		/// Same as the base-10 overload but with a caller-chosen base; the native status code is
-		/// discarded, so a string that fails to parse gives no signal to the caller.
+		/// Same as the base-10 overload but with a caller-chosen base; it returns the same native
+		/// status code, 0 when the whole string was a valid number and -1 otherwise.
 		/// </summary>
-		public static unsafe void set_str(MpfrStructs.mpfr_t dst, string value, int nbase, MpfrStructs.mpfr_rnd_t rnd) {
+		public static unsafe int set_str(MpfrStructs.mpfr_t dst, string value, int nbase, MpfrStructs.mpfr_rnd_t rnd) {
 			byte *p = (byte*) Marshal.StringToHGlobalAnsi(value).ToPointer();
-			set_str(dst.mpfr_ptr, p, nbase, (int)rnd);
+			int retval = set_str(dst.mpfr_ptr, p, nbase, (int)rnd);
 			Marshal.FreeHGlobal(new IntPtr(p));
+			return retval;
 		}
 		public unsafe static int set_ui(MpfrStructs.mpfr_t dst, uint op, MpfrStructs.mpfr_rnd_t rnd) {
 			return set_ui(dst.mpfr_ptr, op, (int)rnd);

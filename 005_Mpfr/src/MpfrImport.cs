@@ -15,7 +15,7 @@ namespace Mpfr
         /// <summary>
         /// Native library loaded for every import below; all entry points use the stdcall
         /// convention, which must match how that library was built, or the stack is unbalanced on
-        /// return.
+        /// return. Only the variadic asprintf and snprintf are cdecl, as C variadic functions are.
         /// </summary>
         const string DLL_PATH = "libmpfrk8.dll";
 
@@ -48,7 +48,7 @@ namespace Mpfr
         static unsafe extern int asin(__mpfr_struct *dst, __mpfr_struct *op1, int rnd);
         [DllImport(DLL_PATH, EntryPoint = "mpfr_asinh", CallingConvention = CallingConvention.StdCall)]
         static unsafe extern int asinh(__mpfr_struct *dst, __mpfr_struct *op1, int rnd);
-        [DllImport(DLL_PATH, EntryPoint = "mpfr_asprintf", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(DLL_PATH, EntryPoint = "mpfr_asprintf", CallingConvention = CallingConvention.Cdecl)]
         static unsafe extern int asprintf(sbyte **pcstr1, sbyte *cstr2, __mpfr_struct *op1);
         [DllImport(DLL_PATH, EntryPoint = "mpfr_atan", CallingConvention = CallingConvention.StdCall)]
         static unsafe extern int atan(__mpfr_struct *dst, __mpfr_struct *op1, int rnd);
@@ -462,7 +462,7 @@ namespace Mpfr
         static unsafe extern int sinh(__mpfr_struct *dst, __mpfr_struct *op1, int rnd);
         [DllImport(DLL_PATH, EntryPoint = "mpfr_sinh_cosh", CallingConvention = CallingConvention.StdCall)]
         static unsafe extern int sinh_cosh(__mpfr_struct *dst, __mpfr_struct *op1, __mpfr_struct *op2, int rnd);
-        [DllImport(DLL_PATH, EntryPoint = "mpfr_snprintf", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(DLL_PATH, EntryPoint = "mpfr_snprintf", CallingConvention = CallingConvention.Cdecl)]
         static unsafe extern int snprintf(sbyte *cstr1, int len, sbyte *cstr2, __mpfr_struct *t);
         [DllImport(DLL_PATH, EntryPoint = "mpfr_sqr", CallingConvention = CallingConvention.StdCall)]
         static unsafe extern int sqr(__mpfr_struct *dst, __mpfr_struct *op1, int rnd);
@@ -881,15 +881,15 @@ namespace Mpfr
             MpfrImport.set_nan(dst.mpfr_ptr);
         }
         /// <summary>
-        /// Same as the base-10 set_str, but with a caller-chosen base. The native result, which
-        /// reports whether the parse succeeded, is discarded, so this overload gives no sign of a
-        /// bad string.
+        /// Same as the base-10 set_str, but with a caller-chosen base. It returns the native
+        /// result too: 0 when the whole string was a valid number and -1 otherwise.
         /// </summary>
-        public static unsafe void set_str(mpfr_t dst, string value, int nbase, mpfr_rnd_t rnd) {
+        public static unsafe int set_str(mpfr_t dst, string value, int nbase, mpfr_rnd_t rnd) {
             // Unmanaged ANSI copy of value, released right after the parse.
             sbyte *s1 = (sbyte *)Marshal.StringToHGlobalAnsi(value);
-            MpfrImport.set_str(dst.mpfr_ptr, s1, nbase, (int)rnd);
+            int ret = MpfrImport.set_str(dst.mpfr_ptr, s1, nbase, (int)rnd);
             Marshal.FreeHGlobal((IntPtr)s1);
+            return ret;
         }
         public static unsafe int set_ui(mpfr_t dst, uint op, mpfr_rnd_t rnd) {
             return MpfrImport.set_ui(dst.mpfr_ptr, op, (int)rnd);

@@ -1836,16 +1836,17 @@ namespace Mpfr
         ///     Read a floating-point number of the requested base (within 2 to 62, but try to keep it within 2 to 36; otherwise digits from the 36-first letters of the alphabet are used) from a string str in the given base, rounded in the direction
         ///     rnd.
         /// </summary>
-        public static unsafe void set_str(mpfr_t dst, string value, int nbase, mpfr_rnd_t rnd)
+        public static unsafe int set_str(mpfr_t dst, string value, int nbase, mpfr_rnd_t rnd)
         {
             // Same conversion as the base-10 overload. nbase is passed through unchanged, so the
             // base range MPFR accepts applies to it.
             var str = (byte*) Marshal.StringToHGlobalAnsi(value);
-            // The parse result is dropped here, so a caller of this overload cannot tell whether
-            // the whole string was accepted.
-            set_str(dst.mpfr_ptr, str, nbase, (int) rnd);
+            // As in the base-10 overload, a non-zero result means the string was not fully parsed
+            // as a number.
+            var res = set_str(dst.mpfr_ptr, str, nbase, (int) rnd);
             // Released after parsing, for the same reason as in the base-10 overload.
             Marshal.FreeHGlobal((IntPtr) str);
+            return res;
         }
 
         /// <summary>
@@ -1864,7 +1865,7 @@ namespace Mpfr
         ///     number of characters that would have been written. The format string follows the same rules as for printf,
         ///     except that the conversion specifier can be Ra or Rb .
         /// </summary>
-        [DllImport(DLL_PATH, EntryPoint = "mpfr_snprintf")]
+        [DllImport(DLL_PATH, EntryPoint = "mpfr_snprintf", CallingConvention = CallingConvention.Cdecl)]
         private static extern unsafe int snprintf(byte* ptr1, int n, byte* format, __mpfr_struct* t);
 
         /// <summary>
@@ -1900,7 +1901,7 @@ namespace Mpfr
         ///     return the number of characters written, or a negative value if an error occurs. The format string follows the
         ///     same rules as for printf, except that the conversion specifier can be Ra or Rb .
         /// </summary>
-        [DllImport(DLL_PATH, EntryPoint = "mpfr_asprintf")]
+        [DllImport(DLL_PATH, EntryPoint = "mpfr_asprintf", CallingConvention = CallingConvention.Cdecl)]
         private static extern unsafe int asprintf(byte** ptr1, byte* cstr, __mpfr_struct* t);
 
         /// <summary>
