@@ -82,27 +82,27 @@ namespace gmpcalc
         {
             try
             {
-                RichTextBox calctext;
+                RichTextBox field;
                 SaveFileDialog sfd = new SaveFileDialog();
                 sfd.DefaultExt = "*.txt";
                 sfd.Filter = "TXT Files|*.txt";
                 if (sfd.ShowDialog() == DialogResult.OK && sfd.FileName.Length > 0)
                 {
-                    calctext = (RichTextBox)getobj(tabControlAdv1.SelectedTab, "calctext");
+                    field = (RichTextBox)getobj(tabControlAdv1.SelectedTab, "calctext");
                     // Newlines inside a field become char 255 so each field stays on one line, and
                     // LoadMyFile turns them back. Trim drops leading and trailing blank lines
                     // first.
-                    string str = "calctext=" + calctext.Text.Trim().Replace('\n', Convert.ToChar(255));
-                    calctext = (RichTextBox)getobj(tabControlAdv1.SelectedTab, "answertext");
+                    string str = "calctext=" + field.Text.Trim().Replace('\n', Convert.ToChar(255));
+                    field = (RichTextBox)getobj(tabControlAdv1.SelectedTab, "answertext");
                     // answertext is written without the char 255 swap. A newline in it makes the
                     // file longer than five lines, so it reloads as plain expression text.
-                    str += "\nanswertext=" + calctext.Text.Trim();
-                    calctext = (RichTextBox)getobj(tabControlAdv1.SelectedTab, "xtext");
-                    str += "\nx=" + calctext.Text.Trim().Replace('\n', Convert.ToChar(255));
-                    calctext = (RichTextBox)getobj(tabControlAdv1.SelectedTab, "ytext");
-                    str += "\ny=" + calctext.Text.Trim().Replace('\n', Convert.ToChar(255));
-                    calctext = (RichTextBox)getobj(tabControlAdv1.SelectedTab, "ztext");
-                    str += "\nz=" + calctext.Text.Trim().Replace('\n', Convert.ToChar(255));
+                    str += "\nanswertext=" + field.Text.Trim();
+                    field = (RichTextBox)getobj(tabControlAdv1.SelectedTab, "xtext");
+                    str += "\nx=" + field.Text.Trim().Replace('\n', Convert.ToChar(255));
+                    field = (RichTextBox)getobj(tabControlAdv1.SelectedTab, "ytext");
+                    str += "\ny=" + field.Text.Trim().Replace('\n', Convert.ToChar(255));
+                    field = (RichTextBox)getobj(tabControlAdv1.SelectedTab, "ztext");
+                    str += "\nz=" + field.Text.Trim().Replace('\n', Convert.ToChar(255));
                     // WriteAllText writes UTF-8, which StreamReader reads by default, so char 255
                     // survives the round trip.
                     File.WriteAllText(sfd.FileName, str);
@@ -122,7 +122,7 @@ namespace gmpcalc
         {
             try
             {
-                RichTextBox calctext;
+                RichTextBox field;
                 OpenFileDialog ofd = new OpenFileDialog();
                 ofd.DefaultExt = "*.txt";
                 ofd.Filter = "TXT Files|*.txt";
@@ -138,21 +138,21 @@ namespace gmpcalc
                         string[] lines = str.Split('\n');
                         if (lines.Length == 5 && lines[0].StartsWith("calctext="))
                         {
-                            calctext = (RichTextBox)getobj(tabControlAdv1.SelectedTab, "calctext");
-                            calctext.Text = lines[0].Remove(0, 9).Replace(Convert.ToChar(255), '\n');
-                            calctext = (RichTextBox)getobj(tabControlAdv1.SelectedTab, "answertext");
-                            calctext.Text = lines[1].Remove(0, 11);
-                            calctext = (RichTextBox)getobj(tabControlAdv1.SelectedTab, "xtext");
-                            calctext.Text = lines[2].Remove(0, 2).Replace(Convert.ToChar(255), '\n');
-                            calctext = (RichTextBox)getobj(tabControlAdv1.SelectedTab, "ytext");
-                            calctext.Text = lines[3].Remove(0, 2).Replace(Convert.ToChar(255), '\n');
-                            calctext = (RichTextBox)getobj(tabControlAdv1.SelectedTab, "ztext");
-                            calctext.Text = lines[4].Remove(0, 2).Replace(Convert.ToChar(255), '\n');
+                            field = (RichTextBox)getobj(tabControlAdv1.SelectedTab, "calctext");
+                            field.Text = lines[0].Remove(0, 9).Replace(Convert.ToChar(255), '\n');
+                            field = (RichTextBox)getobj(tabControlAdv1.SelectedTab, "answertext");
+                            field.Text = lines[1].Remove(0, 11);
+                            field = (RichTextBox)getobj(tabControlAdv1.SelectedTab, "xtext");
+                            field.Text = lines[2].Remove(0, 2).Replace(Convert.ToChar(255), '\n');
+                            field = (RichTextBox)getobj(tabControlAdv1.SelectedTab, "ytext");
+                            field.Text = lines[3].Remove(0, 2).Replace(Convert.ToChar(255), '\n');
+                            field = (RichTextBox)getobj(tabControlAdv1.SelectedTab, "ztext");
+                            field.Text = lines[4].Remove(0, 2).Replace(Convert.ToChar(255), '\n');
                         }
                         else
                         {
-                            calctext = (RichTextBox)getobj(tabControlAdv1.SelectedTab, "calctext");
-                            calctext.Text = str;
+                            field = (RichTextBox)getobj(tabControlAdv1.SelectedTab, "calctext");
+                            field.Text = str;
                         }
                     }
                     else MessageBox.Show("Empty file!");
@@ -387,7 +387,7 @@ namespace gmpcalc
                 rbut.ForeColor = Color.Red;
                 
                 // The tab goes in as async state so CalcCallback knows where the result belongs.
-                IAsyncResult aresult = DelCalcAsync.BeginInvoke(rcal, x, y, z, cp, pp, tp.Handle.ToInt32(), dopretty,
+                DelCalcAsync.BeginInvoke(rcal, x, y, z, cp, pp, tp.Handle.ToInt32(), dopretty,
                     new AsyncCallback(CalcCallback), tp);
             }
         }
@@ -422,15 +422,14 @@ namespace gmpcalc
                 byte[] abytes = CpuID.Invoke(0);
                 uint uv = BitConverter.ToUInt32(abytes, 0);
                 uint uc = BitConverter.ToUInt32(abytes, 4);
-                uint v1 = uv;
-                uint v4 = uc;
+                uint vendor = uc;
                 uint uifamily = 0;
                 uint uimodel = 0;
                 uint uifamilyext = 0;
                 uint uimodelext = 0;
                 // Leaf 1 is queried only when the first word returned for leaf 0 is nonzero.
                 // Otherwise family and model stay 0 and the default DLL is kept.
-                if (v1 != 0)
+                if (uv != 0)
                 {
                     abytes = CpuID.Invoke(1);
                     uv = BitConverter.ToUInt32(abytes, 0);
@@ -443,7 +442,7 @@ namespace gmpcalc
                     // 4-bit model. Example: uv = 0x000106A5 gives family 6, model 0xA and ut 0x10,
                     // so uimodel becomes 0x1A (26).
                     uint ut = (uv >> 12) & 0xF0;
-                    if (v4 == GenuineIntel)
+                    if (vendor == GenuineIntel)
                     {
                         // Extended family is added only for family 0xF. Extended model is added
                         // only for families 6 and 0xF, so other families keep their plain 4-bit
@@ -479,7 +478,7 @@ namespace gmpcalc
                             }
                         }
                     }
-                    else if (v4 == AuthenticAMD)
+                    else if (vendor == AuthenticAMD)
                     {
                         // Every AuthenticAMD processor gets this DLL, whatever its family or
                         // model.
@@ -526,7 +525,7 @@ namespace gmpcalc
         {
             // tabPageAdv1 must get its panel before any other tab is built, because later tabs
             // copy their layout from it.
-            tabPageAdv1.Controls.Add((Control)makepanel());
+            tabPageAdv1.Controls.Add(makepanel());
             RichTextBox rb1 = (RichTextBox)getobj(tabPageAdv1, "calctext");
             rb1.SelectAll();
             
@@ -544,8 +543,8 @@ namespace gmpcalc
 
         private void xtext_KeyDown(object sender, KeyEventArgs e)
         {
-            // 13 is Enter. Suppressing it keeps the newline out of the field.
-            if (e.KeyValue == 13)
+            // Suppressing Enter keeps the newline out of the field.
+            if (e.KeyCode == Keys.Enter)
             {
                 e.SuppressKeyPress = true;
                 // This also works as Cancel or Pending, since Button1_Click acts on the button's
@@ -1120,15 +1119,15 @@ namespace gmpcalc
         /// </summary>
         private void tabPageAdv2_Enter(object sender, EventArgs e)
         {
-            TabPageAdv panel2 = new TabPageAdv("    Calc " + this.maxtab().ToString() + "    ");
-            TabPageAdv modelpanel = tabControlAdv1.TabPages[0];
-            panel2.Size = modelpanel.Size;
-            panel2.Location = modelpanel.Location;
-            panel2.Closing += new TabPageAdvClosingEventHandler(this.tabPageAdv1_Closing);
-            panel2.Controls.Add((Control)makepanel());
-            this.tabControlAdv1.TabPages.Insert(this.tabControlAdv1.TabCount - 1, (object)panel2);
+            TabPageAdv newtab = new TabPageAdv("    Calc " + this.maxtab().ToString() + "    ");
+            TabPageAdv modeltab = tabControlAdv1.TabPages[0];
+            newtab.Size = modeltab.Size;
+            newtab.Location = modeltab.Location;
+            newtab.Closing += new TabPageAdvClosingEventHandler(this.tabPageAdv1_Closing);
+            newtab.Controls.Add(makepanel());
+            this.tabControlAdv1.TabPages.Insert(this.tabControlAdv1.TabCount - 1, newtab);
 
-            RichTextBox rb1 = (RichTextBox)getobj(panel2, "calctext");
+            RichTextBox rb1 = (RichTextBox)getobj(newtab, "calctext");
             rb1.SelectAll();
         }
 
